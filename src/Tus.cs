@@ -428,6 +428,7 @@ public class Tus : MonoBehaviour
 		hafizaetiket.text = "M";
 		// An uncommitted operation is evaluated first, so memory receives the result instead of
 		// the half-typed operand.
+		ikincietiket = GameObject.Find ("ikincisayi").GetComponent<UILabel>();
 		if (ikincietiket.text == ""){ Esittir (); }
 		memory = ((double.Parse (ekran.text.ToString ()))+(double.Parse (memory.ToString ()))).ToString();
 		sontus = "marti";
@@ -438,6 +439,7 @@ public class Tus : MonoBehaviour
 		hafizaetiket = GameObject.Find ("hafiza").GetComponent<UILabel>();
 		hafizaetiket.text = "M";
 		UILabel ekran = GetComponent<UILabel> ();
+		ikincietiket = GameObject.Find ("ikincisayi").GetComponent<UILabel>();
 		if (ikincietiket.text == ""){ Esittir (); }
 		memory = ((double.Parse (memory.ToString ())) - (double.Parse (ekran.text.ToString ()))).ToString ();
 		sontus = "meksi";

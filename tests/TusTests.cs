@@ -92,4 +92,11 @@ public class TusTests
 		Assert.Equal ("M\t\t\t\t7", Press ("Tus2 Topla Tus3 Marti MR Tus7"));
 		Assert.Equal ("\t\t\t\t0", Press ("Tus2 Topla Tus3 Marti MC MR"));
 	}
+
+	[Fact]
+	public void MemoryKeysWorkAsTheFirstOperation ()
+	{
+		Assert.Equal ("M\t\t\t\t5", Press ("Tus5 Marti MR"));
+		Assert.Equal ("M\t\t\t\t-4", Press ("Tus4 Meksi MR"));
+	}
 }
