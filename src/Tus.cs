@@ -415,10 +415,11 @@ public class Tus : MonoBehaviour
 		ilktus = "0";
 		// The text is unchanged by Replace only when it has no "." yet, so a second point is never
 		// added.
+		// A refused point leaves sontus as it was, so a digit after a result still starts anew.
 		if (ekran.text == ekran.text.Replace (".", "") && sontus != "esittir" && sontus != "yuzde") {
 			ekran.text = ekran.text + ".";
+			sontus = "nokta";
 		}
-		sontus = "nokta";
 	}
 		
 	public void Marti ()
@@ -452,8 +453,9 @@ public class Tus : MonoBehaviour
 		ekran.text = memory;
 		sontus = "mr";
 		// The recalled value acts as a new first entry. Because sontus is "mr", typing a digit
-		// next clears it.
+		// next clears it. The pending operator is dropped with its labels.
 		ilktus = "0";
+		islem = "";
 		ilketiket = GameObject.Find ("birincisayi").GetComponent<UILabel>();
 		ilketiket.text = "";
 		islemetiket = GameObject.Find ("islem").GetComponent<UILabel>();

@@ -27,6 +27,7 @@ public class TusTests
 		Assert.Equal ("\t\t\t\t0.", Press ("Nokta"));
 		Assert.Equal ("\t\t\t\t1.52", Press ("Tus1 Nokta Tus5 Nokta Tus2"));
 		Assert.Equal ("\t1\t+\t\t0.5", Press ("Tus1 Topla Nokta Tus5"));
+		Assert.Equal ("\t\t\t\t4", Press ("Tus2 Topla Tus3 Esittir Nokta Tus4"));
 	}
 
 	[Theory]
