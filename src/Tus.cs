@@ -431,7 +431,7 @@ public class Tus : MonoBehaviour
 		// the half-typed operand.
 		ikincietiket = GameObject.Find ("ikincisayi").GetComponent<UILabel>();
 		if (ikincietiket.text == ""){ Esittir (); }
-		memory = ((double.Parse (ekran.text.ToString ()))+(double.Parse (memory.ToString ()))).ToString();
+		memory = ((double.Parse (ekran.text))+(double.Parse (memory))).ToString();
 		sontus = "marti";
 	}
 		
@@ -442,7 +442,7 @@ public class Tus : MonoBehaviour
 		UILabel ekran = GetComponent<UILabel> ();
 		ikincietiket = GameObject.Find ("ikincisayi").GetComponent<UILabel>();
 		if (ikincietiket.text == ""){ Esittir (); }
-		memory = ((double.Parse (memory.ToString ())) - (double.Parse (ekran.text.ToString ()))).ToString ();
+		memory = ((double.Parse (memory)) - (double.Parse (ekran.text))).ToString ();
 		sontus = "meksi";
 	}
 		
